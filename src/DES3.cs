@@ -15,9 +15,10 @@ namespace JalmeTec.Encryption
 		public static string EncryptString(string raw, byte[] bytes)
 		{
 			if (!string.IsNullOrEmpty (raw)) {
-				TripleDESCryptoServiceProvider des = new TripleDESCryptoServiceProvider ();
+				using TripleDESCryptoServiceProvider des = new TripleDESCryptoServiceProvider ();
+				using ICryptoTransform encryptor = des.CreateEncryptor (bytes, bytes);
 				var ms = new MemoryStream ();
-				var encStream = new CryptoStream (ms, des.CreateEncryptor (bytes, bytes), CryptoStreamMode.Write);
+				var encStream = new CryptoStream (ms, encryptor, CryptoStreamMode.Write);
 				var sw = new StreamWriter (encStream);
 				sw.Write (raw);
 				sw.Flush ();
@@ -37,9 +38,10 @@ namespace JalmeTec.Encryption
 		public static string DecryptString(string encrypted, byte[] bytes)
 		{
 			if (!string.IsNullOrEmpty (encrypted)) {
-				TripleDESCryptoServiceProvider des = new TripleDESCryptoServiceProvider ();
+				using TripleDESCryptoServiceProvider des = new TripleDESCryptoServiceProvider ();
+				using ICryptoTransform decryptor = des.CreateDecryptor (bytes, bytes);
 				var ms = new MemoryStream (Convert.FromBase64String (encrypted));
-				var decStream = new CryptoStream (ms, des.CreateDecryptor (bytes, bytes), CryptoStreamMode.Read);
+				var decStream = new CryptoStream (ms, decryptor, CryptoStreamMode.Read);
 				var sr = new StreamReader (decStream);
 				return sr.ReadToEnd ();//Decrypted
 			} else {
